@@ -1305,9 +1305,7 @@ namespace MelviRo
             if (jwberuechsichtigen)
             {
                 System.DateTime dt = System.DateTime.Now;
-                // Assumes a backslash in the path; without one LastIndexOf gives -1 and Substring
-                // throws.
-                string path = _datei.Substring(0, _datei.LastIndexOf('\\'));
+                string path = System.IO.Path.GetDirectoryName(_datei);
 
                 // A file whose path already contains the current year is kept; otherwise a file
                 // ending in that year is searched in the same folder, then last year's, then next

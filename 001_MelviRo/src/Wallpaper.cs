@@ -131,7 +131,7 @@ namespace MelviRo
                 HMHintergrundbild hM;
                 // When the flag is false, screen 0's image object is reused for every monitor. Its
                 // screen is set to each monitor in turn before it is drawn.
-                bool alleUnterschielichesBild = (bool)xpram.XMLParameterReader("AlleBilderNichtGleich", "True");
+                bool alleUnterschielichesBild = (bool)xpram.XMLParameterReader("AlleBilderNichtGleich", true);
 
                 Rectangle maxBild = FullScreenBitmap();
 

@@ -162,7 +162,10 @@ namespace MelviRo
                 }
                 else
                 {
-                    docXMLParameter.Load(this.filename);
+                    // Read from a stream on the same name that Save writes; Load(string) would
+                    // take the name as a URI.
+                    using (FileStream fs = File.OpenRead(this.filename))
+                        docXMLParameter.Load(fs);
                     rootXMLParameter = docXMLParameter.DocumentElement;
                 }
                 return true;
