@@ -1298,7 +1298,7 @@ namespace MelviRo
             {
                 return newFile;
             }
-            string str = "";
+            string str = jwberuechsichtigen ? "" : _datei;
             v_bJWBeruecksichtigen = jwberuechsichtigen;
             v_bFuerAlleLosungsTextGleich = fuerAlle;
 
