@@ -3,7 +3,7 @@
 # Settings, pictures and the registry go to a throwaway HOME for the run, never the user's own.
 set -eu
 cd "$(dirname "$0")/.."
-dotnet build tests/PelriMex.Tests
+dotnet build --nologo -v q tests/PelriMex.Tests
 export DOTNET_CLI_HOME="${DOTNET_CLI_HOME:-$HOME}"
 HOME=$(mktemp -d)
 export HOME

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
@@ -11,12 +14,16 @@ namespace PelriMex.Tests
     /// <summary>
     /// A throwaway settings folder for one test: LocalApplicationData (XDG_DATA_HOME under Mono)
     /// points into a new temporary folder (a level down, as the "\\"-joined names of the settings
-    /// land beside it under Mono), and the desktop key's wallpaper is cleared. The registry
-    /// itself lies in the throwaway HOME that tests/run.sh sets for the run.
+    /// land beside it under Mono), and the desktop key's wallpaper is cleared. The registry itself
+    /// lies in the throwaway HOME that tests/run.sh sets for the run. A message box that opens is
+    /// closed and its text kept, so no test waits on one.
     /// </summary>
     public sealed class Umgebung : IDisposable
     {
-        public readonly string Basis = Path.Combine(Path.GetTempPath(), "PelriMexTest-" + Guid.NewGuid().ToString("N"));
+        // Lower case: HMHintergrundbild.GetFileList lowercases the paths it finds.
+        public readonly string Basis = Path.Combine(Path.GetTempPath(), "pelrimex-" + Guid.NewGuid().ToString("N"));
+        public readonly List<string> Meldungen = new List<string>();
+        private readonly Timer meldungsTimer = new Timer { Interval = 50 };
 
         public Umgebung()
         {
@@ -28,12 +35,41 @@ namespace PelriMex.Tests
                 key.SetValue("WallpaperStyle", "0");
                 key.SetValue("TileWallpaper", "0");
             }
+            meldungsTimer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Meldungen.Add(box.Text + ": " + string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    box.Close();
+                }
+            };
+            meldungsTimer.Start();
         }
 
         /// <summary>The settings folder as the program builds its name.</summary>
         public string Einstellungen
         {
             get { return Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\PelriMex"; }
+        }
+
+        public string Datei(string name)
+        {
+            return Einstellungen + "\\" + name;
+        }
+
+        /// <summary>Writes the settings file: the Parameter values given, then further sections.</summary>
+        public void Parameter(string[] nameUndWert, string weitere = "")
+        {
+            Directory.CreateDirectory(Einstellungen);
+            string xml = "<Losung><Parameter>";
+            for (int i = 0; i < nameUndWert.Length; i += 2)
+                xml += "<" + nameUndWert[i] + ">" + nameUndWert[i + 1] + "</" + nameUndWert[i] + ">";
+            File.WriteAllText(Datei("XMLPelriMex.xml"), xml + "</Parameter>" + weitere + "</Losung>");
+        }
+
+        public void Parameter(params string[] nameUndWert)
+        {
+            Parameter(nameUndWert, "");
         }
 
         public static string Desktop(string name)
@@ -46,6 +82,7 @@ namespace PelriMex.Tests
 
         public void Dispose()
         {
+            meldungsTimer.Dispose();
             try { Directory.Delete(Basis, true); } catch (IOException) { }
         }
     }
