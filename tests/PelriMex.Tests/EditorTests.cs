@@ -300,7 +300,7 @@ namespace PelriMex.Tests
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())
             {
-                Assert.ThrowsAny<Exception>(() => e.Item("tsb_ScreenIdentifier").PerformClick());
+                Assert.Throws<NotImplementedException>(() => e.Item("tsb_ScreenIdentifier").PerformClick());
                 using (Bitmap bild = new Bitmap(u.Datei("testbild.jpg")))
                 {
                     Assert.Equal(Screen.AllScreens.Max(s => s.Bounds.Right), bild.Width);

@@ -134,31 +134,19 @@ namespace PelriMex.Tests
             }
         }
 
-        // HMHintergrundbild: under the interval the stored picture stays and the counter advances
-        // (refresh 1); at the interval a new one is picked and the counter starts again (refresh 2).
+        // HMHintergrundbild: under the interval (refresh 1) the stored picture stays and the counter
+        // advances; at the interval a new one is picked (see SchedulerTests).
         [Fact]
-        public void HMHintergrundbild_PictureChangeCounter()
+        public void HMHintergrundbild_PictureChangeCounterUnderTheInterval()
         {
             using (Umgebung u = new Umgebung())
             {
-                string ordner = Path.Combine(u.Basis, "bilder");
-                string rot = Editor.Bild(Path.Combine(ordner, "rot.bmp"), Color.Red);
-                Editor.Bild(Path.Combine(ordner, "blau.bmp"), Color.Blue);
-                string losung = Losungsdatei.Schreibe(u.Basis, DateTime.Now.Year);
-                Func<int, string> einstellungen = zaehler => Abschnitt("Image1", "LosungsTextPath", losung, "BilderOrdner", ordner, "Bildwechsel", "True",
-                                                                        "BildwechselMinuten", "3", "ZaehlerFuerWechseln", zaehler.ToString(), "PerZufallErmitteltesBild", rot);
-
-                u.Parameter(new string[0], einstellungen(1));
+                string rot = u.Bilderordner();
+                u.Parameter(new string[0], Abschnitt("Image1", "LosungsTextPath", Losungsdatei.Schreibe(u.Basis, DateTime.Now.Year), "BilderOrdner", Path.GetDirectoryName(rot),
+                                                     "Bildwechsel", "True", "BildwechselMinuten", "3", "ZaehlerFuerWechseln", "1", "PerZufallErmitteltesBild", rot));
                 HMHintergrundbild bild = new HMHintergrundbild(new Rectangle(0, 0, 400, 300), 0, new XMLParameter(), "", true, 1, false);
                 Assert.Equal(Color.Red.ToArgb(), Mitte(bild.GetHintergrundbild()).ToArgb());
                 Assert.Contains("<ZaehlerFuerWechseln>2</ZaehlerFuerWechseln>", File.ReadAllText(u.Datei("XMLPelriMex.xml")));
-
-                u.Parameter(new string[0], einstellungen(2));
-                bild = new HMHintergrundbild(new Rectangle(0, 0, 400, 300), 0, new XMLParameter(), "", true, 2, false);
-                Assert.Equal(Color.Blue.ToArgb(), Mitte(bild.GetHintergrundbild()).ToArgb());
-                string datei = File.ReadAllText(u.Datei("XMLPelriMex.xml"));
-                Assert.Contains("<ZaehlerFuerWechseln>0</ZaehlerFuerWechseln>", datei);
-                Assert.Contains("blau.bmp</PerZufallErmitteltesBild>", datei);
             }
         }
 

@@ -64,16 +64,15 @@ namespace PelriMex.Tests
             }
         }
 
-        // When the picture-change interval has run out, a new random picture is taken.
+        // When the picture-change interval has run out, a new random picture is taken and the
+        // counter starts again.
         [Fact]
         public void Refresh_ExpiredIntervalTakesANewPicture()
         {
             using (Umgebung u = new Umgebung())
             {
-                string ordner = Path.Combine(u.Basis, "bilder");
-                string rot = Editor.Bild(Path.Combine(ordner, "rot.bmp"), Color.Red);
-                Editor.Bild(Path.Combine(ordner, "blau.bmp"), Color.Blue);
-                u.Parameter(new[] { "Day", Heute }, Bildschirme("LosungsTextPath", Losungsdatei.Schreibe(u.Basis, DateTime.Now.Year), "BilderOrdner", ordner,
+                string rot = u.Bilderordner();
+                u.Parameter(new[] { "Day", Heute }, Bildschirme("LosungsTextPath", Losungsdatei.Schreibe(u.Basis, DateTime.Now.Year), "BilderOrdner", Path.GetDirectoryName(rot),
                     "Bildwechsel", "True", "BildwechselMinuten", "5", "ZaehlerFuerWechseln", "4", "PerZufallErmitteltesBild", rot, "BildAusrichtung", "1"));
                 new Refresh();
 
