@@ -122,7 +122,7 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 5: position by the track bars, the whole text centred, shade offsets.
+        // Job 5: position by the track bars, shade offsets, right-aligned lines, the whole text centred.
         [Fact]
         public void Job05_TextPositionCentringAndShade()
         {
@@ -143,6 +143,9 @@ namespace PelriMex.Tests
                     e.Control<ComboBox>("cb_Waggerecht").SelectedIndex = 3;
                     e.Control<ComboBox>("cb_Senkrecht").SelectedIndex = 4;
                     Assert.Equal(new Point(3, 4), e.Monitor(0).GetPosFromStartPointShade());
+
+                    e.Item("tsbTextRechtsBuendig").PerformClick();
+                    Assert.Equal(2, e.Monitor(0).GetAusrichten());
 
                     e.Item("tsb_LosungstextZentriert").PerformClick();
                     text = Editor.Andersfarbig(e.Vorschau(), Color.White);
