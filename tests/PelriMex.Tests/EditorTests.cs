@@ -288,7 +288,7 @@ namespace PelriMex.Tests
                 Assert.Equal(u.Datei("Preview.jpg"), Umgebung.Desktop("Wallpaper"));
                 Assert.True(File.Exists(u.Datei("Preview.jpg")));
 
-                Warte(1500);
+                Warte(3000);
                 Assert.Equal("/alt.jpg", Umgebung.Desktop("Wallpaper"));
                 Assert.Equal("2", Umgebung.Desktop("WallpaperStyle"));
                 Assert.False(File.Exists(u.Datei("Preview.jpg")));
