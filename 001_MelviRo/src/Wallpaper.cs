@@ -130,7 +130,9 @@ namespace MelviRo
 
                 HMHintergrundbild hM;
                 // When the flag is false, screen 0's image object is reused for every monitor. Its
-                // screen is set to each monitor in turn before it is drawn.
+                // screen is set to each monitor in turn before it is drawn, and set back after the
+                // loop.
+                Rectangle screen0 = hMHintergrundbild[0].GetScreen();
                 bool alleUnterschielichesBild = (bool)xpram.XMLParameterReader("AlleBilderNichtGleich", true);
 
                 Rectangle maxBild = FullScreenBitmap();
@@ -157,6 +159,7 @@ namespace MelviRo
                                                                 ", Bildbreite: " + hMHintergrundbild[i].GetScreen().Width +
                                                                 ", Bildhöhe: " + hMHintergrundbild[i].GetScreen().Height);
                 }
+                hMHintergrundbild[0].SetScreen(screen0);
                 graphics.Dispose();
 
                 // Falls back to BMP in the image folder if JPEG saving fails. The name changes to

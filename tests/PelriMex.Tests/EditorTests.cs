@@ -271,7 +271,8 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 10: the composed wallpaper for the chosen seconds, then the previous one and its values.
+        // Job 10: the composed wallpaper for the chosen seconds, then the previous one and its values;
+        // saving afterwards ("all pictures different" off) composes all screens again, as the preview did.
         [Fact]
         public void Job10_DesktopPreviewThenPreviousWallpaper()
         {
@@ -286,12 +287,19 @@ namespace PelriMex.Tests
                 e.Control<ComboBox>("cbPreview").SelectedIndex = 0;
                 e.Control<Button>("pbView").PerformClick();
                 Assert.Equal(u.Datei("Preview.jpg"), Umgebung.Desktop("Wallpaper"));
-                Assert.True(File.Exists(u.Datei("Preview.jpg")));
+                Size alle = new Size(Screen.AllScreens.Max(s => s.Bounds.Right), Screen.AllScreens.Max(s => s.Bounds.Bottom));
+                using (Image vorschau = Image.FromFile(u.Datei("Preview.jpg")))
+                    Assert.Equal(alle, vorschau.Size);
 
                 Warte(3000);
                 Assert.Equal("/alt.jpg", Umgebung.Desktop("Wallpaper"));
                 Assert.Equal("2", Umgebung.Desktop("WallpaperStyle"));
                 Assert.False(File.Exists(u.Datei("Preview.jpg")));
+
+                Editor.Antworte<SaveByCloseDialog>("pb_Save");
+                e.Fenster.Close();
+                using (Image jpg = Image.FromFile(u.Datei("PelriMex.jpg")))
+                    Assert.Equal(alle, jpg.Size);
             }
         }
 
