@@ -381,8 +381,8 @@ namespace PelriMex.Tests
         }
 
         // Job 15: cancel and save without closing keep the window; closing without saving brings
-        // back the settings from the backup (autostart switched on is undone), saving and closing
-        // keeps them.
+        // back the settings of the last save (autostart switched on after it is undone), saving and
+        // closing keeps them.
         [Fact]
         public void Job15_CloseDialog()
         {
@@ -405,6 +405,7 @@ namespace PelriMex.Tests
                     Assert.False(e.Fenster.Visible);
                 }
                 Assert.DoesNotContain("<AutoStart>True</AutoStart>", File.ReadAllText(u.Datei("XMLPelriMex.xml")));
+                Assert.Contains("<ZeichenProZeile>45</ZeichenProZeile>", File.ReadAllText(u.Datei("XMLPelriMex.xml")));
 
                 using (Editor e = new Editor())
                 {

@@ -1255,10 +1255,8 @@ namespace EvteRex
                         break;
                     case DialogResult.Retry:// Übernehmen, ohne das Fenster zu schließen
                         wp.SetBackgroundImage(hMHintergrundbild, (string)xMLParameter.GetImagePath() + "\\PelriMex.jpg"); // Nach dem Bild wird das BackgroundBild gesetzt.                     
-                        // In Retry the file step runs before the monitor parameters are saved,
-                        // while in OK it runs after them.
-                        xMLParameter.SetRetryFile(); // Hier werden alle Unstimmigkeiten in der Datei geprüft 
                         SaveAllParameter();
+                        xMLParameter.SetRetryFile(); // Hier werden alle Unstimmigkeiten in der Datei geprüft 
                         e.Cancel = true;
                         break;
                     default:
