@@ -1062,7 +1062,7 @@ namespace MelviRo
 
         /// <summary>
         /// Root may hold several folders separated by ';', each searched recursively. Paths are
-        /// returned lowercased.
+        /// returned as the directory listing gives them.
         /// </summary>
         public System.Collections.Generic.List<string> GetFileList(string Root)
         {
@@ -1082,7 +1082,7 @@ namespace MelviRo
                         // only at the end of the name.
                         if (temp.IndexOf(".bmp") > 0 || temp.IndexOf(".jpg") > 0)
                         {
-                            Files.Add(temp.ToString());
+                            Files.Add(rootFiles[rs]);
                         }
                     }
                     for (int d = 0; d < SubDirs.Length; d++)

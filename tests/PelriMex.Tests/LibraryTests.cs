@@ -114,21 +114,23 @@ namespace PelriMex.Tests
             }
         }
 
-        // HMHintergrundbild: a fixed picture wins over a picture folder, a folder over the colour.
+        // HMHintergrundbild: a fixed picture wins over a picture folder, a folder (capitals in its
+        // path and its picture's name) over the colour.
         [Fact]
         public void HMHintergrundbild_FixedPictureBeforeFolderBeforeColour()
         {
             using (Umgebung u = new Umgebung())
             {
                 string gruen = Editor.Bild(Path.Combine(u.Basis, "gruen.bmp"), Color.Lime);
-                string ordner = Path.Combine(u.Basis, "bilder");
-                Editor.Bild(Path.Combine(ordner, "blau.bmp"), Color.Blue);
+                string ordner = Path.Combine(u.Basis, "Bilder2");
+                Editor.Bild(Path.Combine(ordner, "Vier.bmp"), Color.Blue);
                 string rot = Color.Red.ToArgb().ToString();
 
                 u.Parameter(new string[0], Abschnitt("Image1", "Hintergrundbild", gruen, "BilderOrdner", ordner, "BackColorImage", rot));
                 Assert.Equal(Color.Lime.ToArgb(), Mitte(Monitor().GetHintergrundbild()).ToArgb());
                 u.Parameter(new string[0], Abschnitt("Image1", "BilderOrdner", ordner, "BackColorImage", rot));
                 Assert.Equal(Color.Blue.ToArgb(), Mitte(Monitor().GetHintergrundbild()).ToArgb());
+                Assert.Empty(u.Meldungen);
                 u.Parameter(new string[0], Abschnitt("Image1", "BackColorImage", rot));
                 Assert.Equal(Color.Red.ToArgb(), Mitte(Monitor().GetHintergrundbild()).ToArgb());
             }
@@ -187,13 +189,14 @@ namespace PelriMex.Tests
             }
         }
 
-        // HMHintergrundbild.GetFileList: .bmp and .jpg anywhere in the name, sub folders too, lower case.
+        // HMHintergrundbild.GetFileList: .bmp and .jpg in any case anywhere in the name, sub folders
+        // too, each path as the folder lists it.
         [Fact]
         public void HMHintergrundbild_GetFileListFilter()
         {
             using (Umgebung u = new Umgebung())
             {
-                string ordner = Path.Combine(u.Basis, "bilder");
+                string ordner = Path.Combine(u.Basis, "Bilder");
                 Directory.CreateDirectory(Path.Combine(ordner, "unter"));
                 foreach (string name in new[] { "a.jpg", "B.BMP", "c.png", "unter/d.jpg", "e.jpg.txt" })
                     File.WriteAllText(Path.Combine(ordner, name), "");
@@ -201,7 +204,8 @@ namespace PelriMex.Tests
                 File.WriteAllText(Path.Combine(zweiter, "f.bmp"), "");
 
                 List<string> dateien = Monitor().GetFileList(ordner + ";" + zweiter);
-                Assert.Equal(new[] { "a.jpg", "b.bmp", "d.jpg", "e.jpg.txt", "f.bmp" }, dateien.Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal(new[] { "B.BMP", "a.jpg", "e.jpg.txt", "unter/d.jpg" }.Select(n => Path.Combine(ordner, n)).Concat(new[] { Path.Combine(zweiter, "f.bmp") }),
+                             dateien.OrderBy(n => n, StringComparer.Ordinal));
             }
         }
 

@@ -20,8 +20,7 @@ namespace PelriMex.Tests
     /// </summary>
     public sealed class Umgebung : IDisposable
     {
-        // Lower case: HMHintergrundbild.GetFileList lowercases the paths it finds.
-        public readonly string Basis = Path.Combine(Path.GetTempPath(), "pelrimex-" + Guid.NewGuid().ToString("N"));
+        public readonly string Basis = Path.Combine(Path.GetTempPath(), "PelriMex-" + Guid.NewGuid().ToString("N"));
         public readonly List<string> Meldungen = new List<string>();
         private readonly Timer meldungsTimer = new Timer { Interval = 50 };
 
