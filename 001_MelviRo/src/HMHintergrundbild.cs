@@ -445,11 +445,11 @@ namespace MelviRo
 
                 flaeche = Graphics.FromImage(neuImage);
 
-                // An empty name reloads the current fixed picture, as SetImagePosView does after
-                // changing alignment.
+                // An empty name reloads the current picture, as SetImagePosView does after
+                // changing alignment: the fixed one, or in folder mode the one picked from it.
                 if (name == null || name.Equals(""))
                 {
-                    name = v_sHinterGrundBildName;
+                    name = v_sBilderOrdner.Equals("") ? v_sHinterGrundBildName : v_sSelectetPicture;
                     neuBild = (Bitmap)System.Drawing.Image.FromFile(name);
                 }
                 else
@@ -507,8 +507,6 @@ namespace MelviRo
                         flaeche.DrawImage(neuBild, x, y, neuBild.Width, neuBild.Height);
                         break;
                 }
-                v_sHinterGrundBildName = name;
-
                 // A clone is kept because neuImage is disposed just below.
                 v_bHinterGrundBildOriginal = (Bitmap)neuImage.Clone();
 
@@ -1400,13 +1398,15 @@ namespace MelviRo
                 timer.Enabled = v_bChangePicture;
                 
                 // Without a per-screen verse file the global "Parameter" section is used; the root
-                // is not switched back, so the settings read after this come from that section.
+                // is then switched back, so the settings read after this come from the screen's own
+                // section.
                 if (v_sLosungsdatei.Equals(""))
                 {
                     //Dann nach "Globalen" einstellungen vorgehen
                     v_xMLParameter.SetRootPoint("Parameter");
 
                     v_sLosungsdatei = (string)v_xMLParameter.XMLParameterReader("LosungsTextPath", "");
+                    v_xMLParameter.SetRootPoint("Image" + v_iPos.ToString());
                 }
                 
                 // When a file for another year was chosen, the parser is rebuilt from the path it

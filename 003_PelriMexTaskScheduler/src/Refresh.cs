@@ -38,6 +38,7 @@ namespace PelriMexTaskScheduler
                     Wallpaper wallpaper = new Wallpaper(false, hintergrundbild);
                     wallpaper.SetBackgroundImage(hintergrundbild, xMLParameter.GetImagePath() + @"\PelriMex.jpg");
 
+                    xMLParameter.SetRootPoint("Parameter");
                     xMLParameter.XMLParameterReader("Day", DateTime.Now.Day.ToString());
                 }
             }

@@ -63,6 +63,33 @@ namespace PelriMex.Tests
             }
         }
 
+        // A monitor's own display size, saved in the editor with free scaling, reaches "-no": that
+        // monitor is composed at half its size.
+        [Fact]
+        public void DisplaySizeOfAMonitor_ReachesTheBlindApply()
+        {
+            using (Umgebung u = new Umgebung())
+            {
+                using (Editor e = new Editor())
+                {
+                    e.Item("stm_ScalingFree").PerformClick();
+                    ComboBox groesse = e.Control<ComboBox>("cob_ShowViewSize_01");
+                    groesse.Text = "50";
+                    Editor.Ereignis(groesse, "OnLeave", EventArgs.Empty);
+                    Editor.Antworte<SaveByCloseDialog>("pb_Save");
+                    e.Fenster.Close();
+                }
+                Application.Run(new EvteRex.PelriMex(true, true));
+
+                Rectangle halb = Screen.AllScreens[0].Bounds;
+                halb.Size = new Size(halb.Width / 2, halb.Height / 2);
+                Assert.Contains("Bild: 0, Startpos X: " + halb.X + ", Startpos Y: " + halb.Y + ", Bildbreite: " + halb.Width + ", Bildhöhe: " + halb.Height,
+                                File.ReadAllText(u.Datei("PelriMex.log")));
+                using (Image jpg = Image.FromFile(u.Datei("PelriMex.jpg")))
+                    Assert.Equal(Screen.AllScreens.Skip(1).Select(s => s.Bounds.Right).Concat(new[] { halb.Right }).Max(), jpg.Width);
+            }
+        }
+
         // Job 3: a Losung file of last year, loaded with the year check on, gives this year's file.
         [Fact]
         public void Job03_LoadLosungFile_YearCheckTakesThisYearsFile()
@@ -214,6 +241,10 @@ namespace PelriMex.Tests
                 e.Item("tsbImageFolder").PerformClick();
                 Assert.Equal(ordner, e.Monitor(0).GetOrderFromImage());
                 Assert.True(((ToolStripMenuItem)e.Item("tsm_bilderpathAuswaehlen")).Checked);
+                Assert.False(((ToolStripMenuItem)e.Item("tsm_imageOpen")).Checked);
+                Assert.Equal(Color.Blue.ToArgb(), e.Vorschau().GetPixel(monitor.Width / 2, monitor.Height / 2).ToArgb());
+                e.Item("zentriert").PerformClick();
+                Assert.NotEqual(Color.Blue.ToArgb(), e.Vorschau().GetPixel(1, 1).ToArgb());
                 Assert.Equal(Color.Blue.ToArgb(), e.Vorschau().GetPixel(monitor.Width / 2, monitor.Height / 2).ToArgb());
 
                 e.Monitor(0).SetBackColorPicture(Color.Yellow); // pbBackColor_Click with the colour chosen

@@ -136,22 +136,6 @@ namespace PelriMex.Tests
             }
         }
 
-        // HMHintergrundbild: under the interval (refresh 1) the stored picture stays and the counter
-        // advances; at the interval a new one is picked (see SchedulerTests).
-        [Fact]
-        public void HMHintergrundbild_PictureChangeCounterUnderTheInterval()
-        {
-            using (Umgebung u = new Umgebung())
-            {
-                string rot = u.Bilderordner();
-                u.Parameter(new string[0], Abschnitt("Image1", "LosungsTextPath", Losungsdatei.Schreibe(u.Basis, DateTime.Now.Year), "BilderOrdner", Path.GetDirectoryName(rot),
-                                                     "Bildwechsel", "True", "BildwechselMinuten", "3", "ZaehlerFuerWechseln", "1", "PerZufallErmitteltesBild", rot));
-                HMHintergrundbild bild = new HMHintergrundbild(new Rectangle(0, 0, 400, 300), 0, new XMLParameter(), "", true, 1, false);
-                Assert.Equal(Color.Red.ToArgb(), Mitte(bild.GetHintergrundbild()).ToArgb());
-                Assert.Contains("<ZaehlerFuerWechseln>2</ZaehlerFuerWechseln>", File.ReadAllText(u.Datei("XMLPelriMex.xml")));
-            }
-        }
-
         // HMHintergrundbild: the display size in % scales the working size; a non-number leaves it.
         [Fact]
         public void HMHintergrundbild_DisplaySizeInPercent()

@@ -38,9 +38,7 @@ namespace PelriMex.Tests
         {
             using (Umgebung u = new Umgebung())
             {
-                new Refresh();
-
-                Assert.True(File.Exists(u.Datei("PelriMex.jpg")));
+                Assert.True(Durchlauf(u));
                 Assert.Equal(u.Datei("PelriMex.jpg"), Umgebung.Desktop("Wallpaper"));
             }
         }
@@ -64,37 +62,86 @@ namespace PelriMex.Tests
             }
         }
 
-        // When the picture-change interval has run out, a new random picture is taken and the
-        // counter starts again.
+        /// <summary>One pass; true when it wrote PelriMex.jpg. No pass on good input logs an error.</summary>
+        static bool Durchlauf(Umgebung u)
+        {
+            File.Delete(u.Datei("PelriMex.jpg"));
+            File.Delete(Application.StartupPath + "\\Meldungen.log");
+            new Refresh();
+            Assert.False(File.Exists(Application.StartupPath + "\\Meldungen.log"));
+            return File.Exists(u.Datei("PelriMex.jpg"));
+        }
+
+        /// <summary>A value of the section Image1 in the settings file.</summary>
+        static string Wert(Umgebung u, string name)
+        {
+            string datei = File.ReadAllText(u.Datei("XMLPelriMex.xml"));
+            int start = datei.IndexOf("<" + name + ">", datei.IndexOf("<Image1>")) + name.Length + 2;
+            return datei.Substring(start, datei.IndexOf("</" + name + ">", start) - start).Trim();
+        }
+
+        // From settings as the editor saves them (Losung file for all monitors, a picture folder,
+        // picture change every 5 minutes): the passes in between only count, the fifth pass after a
+        // change takes another picture from the folder and starts the counter again.
         [Fact]
-        public void Refresh_ExpiredIntervalTakesANewPicture()
+        public void Refresh_PictureChangeAtTheIntervalFromTheEditorsSettings()
         {
             using (Umgebung u = new Umgebung())
             {
-                string rot = u.Bilderordner();
-                u.Parameter(new[] { "Day", Heute }, Bildschirme("LosungsTextPath", Losungsdatei.Schreibe(u.Basis, DateTime.Now.Year), "BilderOrdner", Path.GetDirectoryName(rot),
-                    "Bildwechsel", "True", "BildwechselMinuten", "5", "ZaehlerFuerWechseln", "4", "PerZufallErmitteltesBild", rot, "BildAusrichtung", "1"));
-                new Refresh();
+                string ordner = Path.GetDirectoryName(u.Bilderordner());
+                string losung = Losungsdatei.Schreibe(u.Basis, DateTime.Now.Year);
+                using (Editor e = new Editor())
+                {
+                    // LosungsTextFuerAlleLaden with the file chosen.
+                    for (int i = 0; i < Screen.AllScreens.Length; i++)
+                        e.Monitor(i).SetLosungsDatei(losung, true, true);
+                    MelviRo.XMLParameter parameter = (MelviRo.XMLParameter)e.Feld("xMLParameter");
+                    parameter.SetRootPoint("Parameter");
+                    parameter.XMLParameterWriter("LosungsTextPath", losung);
+                    Editor.Antworte<EvteRex.ImageList>("prb_Finish", liste =>
+                    {
+                        liste.Controls.Find("teb_Path", true)[0].Text = ordner;
+                        ((Button)liste.Controls.Find("prb_New", true)[0]).PerformClick();
+                    });
+                    e.Item("tsbImageFolder").PerformClick();
+                    e.Item("gestreckt").PerformClick();
+                    e.Item("tsmi_ChangePictureActive").PerformClick();
+                    e.Control<ComboBox>("cb_ChangePictureTime").SelectedIndex = 1;
+                    Editor.Antworte<SaveByCloseDialog>("pb_Save");
+                    e.Fenster.Close();
+                }
+                Assert.Equal("", Wert(u, "LosungsTextPath"));
+                Assert.Equal("", Wert(u, "Hintergrundbild"));
 
-                string datei = File.ReadAllText(u.Datei("XMLPelriMex.xml"));
-                Assert.Contains("blau.bmp</PerZufallErmitteltesBild>", datei);
-                Assert.Contains("<ZaehlerFuerWechseln>0</ZaehlerFuerWechseln>", datei);
-                using (Bitmap bild = new Bitmap(u.Datei("PelriMex.jpg")))
-                    Assert.True(bild.GetPixel(Screen.AllScreens[0].Bounds.Right - 20, Screen.AllScreens[0].Bounds.Bottom / 2).B > 200);
+                // The first passes rebuild for the new day and the screens; then the interval counts.
+                int durchlaeufe = 0;
+                while (!(Durchlauf(u) && Wert(u, "ZaehlerFuerWechseln") == "0"))
+                    Assert.True(++durchlaeufe < 10);
+                for (int minute = 1; minute < 5; minute++)
+                {
+                    Assert.False(Durchlauf(u));
+                    Assert.Equal(minute.ToString(), Wert(u, "ZaehlerFuerWechseln"));
+                }
+                string bild = Wert(u, "PerZufallErmitteltesBild");
+                Assert.True(Durchlauf(u));
+                Assert.Equal("0", Wert(u, "ZaehlerFuerWechseln"));
+                Assert.NotEqual(bild, Wert(u, "PerZufallErmitteltesBild"));
+                Assert.Equal(ordner, Path.GetDirectoryName(Wert(u, "PerZufallErmitteltesBild")));
+                Color farbe = Wert(u, "PerZufallErmitteltesBild").EndsWith("Blau.bmp") ? Color.Blue : Color.Red;
+                using (Bitmap jpg = new Bitmap(u.Datei("PelriMex.jpg")))
+                {
+                    Color pixel = jpg.GetPixel(Screen.AllScreens[0].Bounds.Right - 20, Screen.AllScreens[0].Bounds.Bottom / 2);
+                    Assert.True(Math.Abs(pixel.R - farbe.R) < 50 && Math.Abs(pixel.B - farbe.B) < 50, pixel.ToString());
+                }
             }
         }
 
-        // Otherwise nothing is drawn and only the counters advance; an error goes to Meldungen.log.
+        // An error of the pass goes to Meldungen.log.
         [Fact]
-        public void Refresh_OnlyCountersAdvance_ErrorsGoToTheLog()
+        public void Refresh_ErrorsGoToTheLog()
         {
             using (Umgebung u = new Umgebung())
             {
-                u.Parameter(new[] { "Day", Heute }, Bildschirme("Bildwechsel", "True", "BildwechselMinuten", "5", "ZaehlerFuerWechseln", "2"));
-                new Refresh();
-                Assert.False(File.Exists(u.Datei("PelriMex.jpg")));
-                Assert.Contains("<ZaehlerFuerWechseln>3</ZaehlerFuerWechseln>", File.ReadAllText(u.Datei("XMLPelriMex.xml")));
-
                 string log = Application.StartupPath + "\\Meldungen.log";
                 File.Delete(log);
                 u.Parameter(new[] { "Day", Heute }, Bildschirme("Bildwechsel", "True", "ZaehlerFuerWechseln", "drei"));

@@ -59,8 +59,8 @@ namespace PelriMex.Tests
         /// <summary>A picture folder with a red and a blue picture; returns the red one.</summary>
         public string Bilderordner()
         {
-            Editor.Bild(Path.Combine(Basis, "bilder", "blau.bmp"), System.Drawing.Color.Blue);
-            return Editor.Bild(Path.Combine(Basis, "bilder", "rot.bmp"), System.Drawing.Color.Red);
+            Editor.Bild(Path.Combine(Basis, "Bilder", "Blau.bmp"), System.Drawing.Color.Blue);
+            return Editor.Bild(Path.Combine(Basis, "Bilder", "Rot.bmp"), System.Drawing.Color.Red);
         }
 
         /// <summary>Writes the settings file: the Parameter values given, then further sections.</summary>
