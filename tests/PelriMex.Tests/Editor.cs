@@ -90,6 +90,17 @@ namespace PelriMex.Tests
             timer.Start();
         }
 
+        /// <summary>Chooses a picture folder for the current monitor: toolbar button, folder list, accept.</summary>
+        public void Bilderordner(string ordner)
+        {
+            Antworte<EvteRex.ImageList>("prb_Finish", liste =>
+            {
+                liste.Controls.Find("teb_Path", true)[0].Text = ordner;
+                ((Button)liste.Controls.Find("prb_New", true)[0]).PerformClick();
+            });
+            Item("tsbImageFolder").PerformClick();
+        }
+
         /// <summary>Raises one of a control's protected events, as a user's action does.</summary>
         public static void Ereignis(Control control, string methode, EventArgs args)
         {

@@ -233,12 +233,7 @@ namespace PelriMex.Tests
 
                 string ordner = Path.Combine(u.Basis, "bilder");
                 Editor.Bild(Path.Combine(ordner, "blau.bmp"), Color.Blue);
-                Editor.Antworte<EvteRex.ImageList>("prb_Finish", liste =>
-                {
-                    liste.Controls.Find("teb_Path", true)[0].Text = ordner;
-                    ((Button)liste.Controls.Find("prb_New", true)[0]).PerformClick();
-                });
-                e.Item("tsbImageFolder").PerformClick();
+                e.Bilderordner(ordner);
                 Assert.Equal(ordner, e.Monitor(0).GetOrderFromImage());
                 Assert.True(((ToolStripMenuItem)e.Item("tsm_bilderpathAuswaehlen")).Checked);
                 Assert.False(((ToolStripMenuItem)e.Item("tsm_imageOpen")).Checked);

@@ -62,13 +62,16 @@ namespace PelriMex.Tests
             }
         }
 
+        /// <summary>Where the pass writes its errors (beside its own folder under Mono).</summary>
+        static readonly string Meldungen = Application.StartupPath + "\\Meldungen.log";
+
         /// <summary>One pass; true when it wrote PelriMex.jpg. No pass on good input logs an error.</summary>
         static bool Durchlauf(Umgebung u)
         {
             File.Delete(u.Datei("PelriMex.jpg"));
-            File.Delete(Application.StartupPath + "\\Meldungen.log");
+            File.Delete(Meldungen);
             new Refresh();
-            Assert.False(File.Exists(Application.StartupPath + "\\Meldungen.log"));
+            Assert.False(File.Exists(Meldungen));
             return File.Exists(u.Datei("PelriMex.jpg"));
         }
 
@@ -98,12 +101,7 @@ namespace PelriMex.Tests
                     MelviRo.XMLParameter parameter = (MelviRo.XMLParameter)e.Feld("xMLParameter");
                     parameter.SetRootPoint("Parameter");
                     parameter.XMLParameterWriter("LosungsTextPath", losung);
-                    Editor.Antworte<EvteRex.ImageList>("prb_Finish", liste =>
-                    {
-                        liste.Controls.Find("teb_Path", true)[0].Text = ordner;
-                        ((Button)liste.Controls.Find("prb_New", true)[0]).PerformClick();
-                    });
-                    e.Item("tsbImageFolder").PerformClick();
+                    e.Bilderordner(ordner);
                     e.Item("gestreckt").PerformClick();
                     e.Item("tsmi_ChangePictureActive").PerformClick();
                     e.Control<ComboBox>("cb_ChangePictureTime").SelectedIndex = 1;
@@ -142,11 +140,10 @@ namespace PelriMex.Tests
         {
             using (Umgebung u = new Umgebung())
             {
-                string log = Application.StartupPath + "\\Meldungen.log";
-                File.Delete(log);
+                File.Delete(Meldungen);
                 u.Parameter(new[] { "Day", Heute }, Bildschirme("Bildwechsel", "True", "ZaehlerFuerWechseln", "drei"));
                 new Refresh();
-                Assert.Contains("InvalidCastException", File.ReadAllText(log));
+                Assert.Contains("InvalidCastException", File.ReadAllText(Meldungen));
             }
         }
     }
