@@ -133,8 +133,8 @@ namespace MelviRo
             v_xMLLosungstext = null;
             v_fCaption = null;
             v_fBody = null;
-            // The timer is only dereferenced, not stopped or disposed, so its Tick subscription
-            // stays as it was.
+            // The timer is stopped and released before it is dereferenced.
+            timer.Dispose();
             timer = null;
             v_iBildAusrichtung = 0;
             v_iTextAusrichtung = 0;
@@ -473,6 +473,10 @@ namespace MelviRo
                     // 1 stretches the picture to the screen size; ResizeImage disposes neuBild, so
                     // disposing it again later must be tolerated.
                     case 1:
+                        // The blank bitmap and its graphics are released before the stretched
+                        // picture replaces it; disposing flaeche again below does no harm.
+                        flaeche.Dispose();
+                        neuImage.Dispose();
                         neuImage = ResizeImage(neuBild);
 
                         break;
@@ -507,7 +511,9 @@ namespace MelviRo
                         flaeche.DrawImage(neuBild, x, y, neuBild.Width, neuBild.Height);
                         break;
                 }
-                // A clone is kept because neuImage is disposed just below.
+                // A clone is kept because neuImage is disposed just below; the old original is
+                // released first.
+                v_bHinterGrundBildOriginal.Dispose();
                 v_bHinterGrundBildOriginal = (Bitmap)neuImage.Clone();
 
                 flaeche.Dispose();
@@ -860,6 +866,11 @@ namespace MelviRo
                 b = false;
             }
             flaeche.Dispose();
+            solidB.Dispose();
+            nextSolidB.Dispose();
+            solidBShade.Dispose();
+            nextSolidBShade.Dispose();
+            transparentR.Dispose();
         }
 
         public void SetPosFromStartPoint(int start_x, int start_y, int start_x_shade, int start_y_shade)
@@ -1066,9 +1077,10 @@ namespace MelviRo
         {
             System.Collections.Generic.List<string> Files = new System.Collections.Generic.List<string>();
 
-            try
+            // Each folder is read on its own, so one missing folder does not hide the others.
+            foreach (var item in Root.Split(';'))
             {
-                foreach (var item in Root.Split(';'))
+                try
                 {
                     string[] rootFiles = System.IO.Directory.GetFiles(item);
                     string[] SubDirs = System.IO.Directory.GetDirectories(item);
@@ -1088,8 +1100,8 @@ namespace MelviRo
                         Files.AddRange(GetFileList(SubDirs[d]));
                     }
                 }
+                catch (Exception e) { }
             }
-            catch (Exception e) { }
             return Files;
         }
 
@@ -1305,10 +1317,10 @@ namespace MelviRo
                 System.DateTime dt = System.DateTime.Now;
                 string path = System.IO.Path.GetDirectoryName(_datei);
 
-                // A file whose path already contains the current year is kept; otherwise a file
+                // A file whose name already ends in the current year is kept; otherwise a file
                 // ending in that year is searched in the same folder, then last year's, then next
                 // year's.
-                if (_datei.Contains(dt.Year.ToString()))
+                if (_datei.EndsWith(dt.Year.ToString() + ".xml"))
                 {
 
                     str = _datei;

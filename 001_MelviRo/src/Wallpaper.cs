@@ -37,6 +37,12 @@ namespace MelviRo
             {"TileWallpaper", "" }
         };
 
+        /// <summary>
+        /// True from SetPreview until GetPreview has put the user's wallpaper back; meanwhile
+        /// orgBildValue holds the user's values and is not read again.
+        /// </summary>
+        bool vorschauAktiv;
+
         #region Knstruktor
 
         /// <summary>
@@ -174,6 +180,7 @@ namespace MelviRo
                 {
                     SetWallpaper(bildname, Style.Tiled);
                 };
+                hMBild.Dispose();
 
                 #endregion
             }
@@ -208,19 +215,25 @@ namespace MelviRo
 
         public void SetPreview(HMHintergrundbild[] hMHintergrundbild, string path)
         {
-            // Saves the current values before the preview overwrites them, so only the first
-            // preview of a sequence should record them.
-            RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", false);
+            // Saves the current values before the preview overwrites them; only the first
+            // preview of a sequence records them, a later one finds its own preview there.
+            if (!vorschauAktiv)
+            {
+                RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", false);
 
-            orgBildValue["Wallpaper"] = (string)key.GetValue(@"Wallpaper", "");
-            orgBildValue["WallpaperStyle"] = (string)key.GetValue(@"WallpaperStyle", "0");
-            orgBildValue["TileWallpaper"] = (string)key.GetValue(@"TileWallpaper", "1");
+                orgBildValue["Wallpaper"] = (string)key.GetValue(@"Wallpaper", "");
+                orgBildValue["WallpaperStyle"] = (string)key.GetValue(@"WallpaperStyle", "0");
+                orgBildValue["TileWallpaper"] = (string)key.GetValue(@"TileWallpaper", "1");
+                key.Close();
+            }
 
             SetBackgroundImage(hMHintergrundbild, path + "\\Preview.jpg");
+            vorschauAktiv = true;
         }
 
         public void GetPreview(string path)
         {
+            vorschauAktiv = false;
             RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", true);
             key.SetValue(@"Wallpaper", orgBildValue["Wallpaper"]);
             key.SetValue(@"WallpaperStyle", orgBildValue["WallpaperStyle"]);
@@ -339,6 +352,7 @@ namespace MelviRo
             Bitmap hMBild = new Bitmap(maxBild.X + maxBild.Width, maxBild.Y + maxBild.Height);
             Graphics graphics = Graphics.FromImage(hMBild);
             SolidBrush drawBrush = new SolidBrush(System.Drawing.Color.White);
+            Font drawFont = new Font("Arial Regular", 200);
 
             if (logs)
                 LogFileWriter.LogFile("Setzt die Bilder auf das grosse Bild");
@@ -348,7 +362,7 @@ namespace MelviRo
                 // Draws the number 1-based in the screen order of the array, 100 px in from each
                 // monitor's top-left corner.
                 graphics.DrawString((i + 1).ToString(),
-                                    new Font("Arial Regular", 200),
+                                    drawFont,
                                     drawBrush,
                                     maxBild.X + hMHintergrundbild[i].GetScreen().X + 100,
                                     maxBild.Y + hMHintergrundbild[i].GetScreen().Y + 100);
@@ -360,6 +374,8 @@ namespace MelviRo
                                             ", Bildhöhe: " + hMHintergrundbild[i].GetScreen().Height);
             }
             graphics.Dispose();
+            drawFont.Dispose();
+            drawBrush.Dispose();
 
             string bildname = xpram.GetImagePath() + "\\testbild.jpg";
             if (!JpegBildKomprimieren(hMBild, 99, bildname))
@@ -367,13 +383,19 @@ namespace MelviRo
                 bildname = xpram.GetImagePath() + "\\testbild.bmp";
                 hMBild.Save(bildname, ImageFormat.Bmp);
             }
+            hMBild.Dispose();
 
-            RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", false);
+            // During a desktop preview the user's values are already kept.
+            if (!vorschauAktiv)
+            {
+                RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", false);
 
-            orgBildValue["Wallpaper"] = (string)key.GetValue(@"Wallpaper", "");
-            orgBildValue["WallpaperStyle"] = (string)key.GetValue(@"WallpaperStyle", "0");
-            // The TileWallpaper default here is "0", while SetPreview uses "1".
-            orgBildValue["TileWallpaper"] = (string)key.GetValue(@"TileWallpaper", "0");
+                orgBildValue["Wallpaper"] = (string)key.GetValue(@"Wallpaper", "");
+                orgBildValue["WallpaperStyle"] = (string)key.GetValue(@"WallpaperStyle", "0");
+                // The TileWallpaper default here is "0", while SetPreview uses "1".
+                orgBildValue["TileWallpaper"] = (string)key.GetValue(@"TileWallpaper", "0");
+                key.Close();
+            }
 
             // Minimizes the windows so the numbered test wallpaper is visible during the 2-second
             // pause before the old one comes back.

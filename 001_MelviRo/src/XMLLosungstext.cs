@@ -75,15 +75,14 @@ namespace MelviRo
             // local path by Uri.LocalPath.
             tmp = rootPelriMex.OwnerDocument.BaseURI;
             string path = tmp.Substring(0, tmp.LastIndexOf('/'));
-            // The year is matched against the whole URI, so a folder name that holds the year also
-            // counts as a match.
-            if (!tmp.Contains(datum.Year.ToString()))
+            // The year is matched against the end of the file name, as in the search below, so a
+            // folder name that holds the year does not count.
+            if (!tmp.EndsWith(datum.Year.ToString() + ".xml"))
             {
                 string[] file = Directory.GetFiles(new Uri(path).LocalPath, "*"+datum.Year.ToString()+".xml");
-                // With no match, tmp keeps the old URI, and the old year's file is simply
-                // reloaded.
-                if (file.Length > 0)
-                    tmp = file[0];
+                // With no match, tmp becomes empty: the load fails, the warning is shown and the
+                // date gets no text, while the loaded file stays.
+                tmp = file.Length > 0 ? file[0] : "";
 
                 try
                 {
@@ -94,6 +93,7 @@ namespace MelviRo
                 {
                     MessageBox.Show("Die Losungsdatei für das Jahr " + datum.Year.ToString() + " ist nicht vorhanden", 
                         "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return "";
                 }
             }
 
@@ -119,9 +119,9 @@ namespace MelviRo
                 }
             }
 
-            // Drops the final "\n". If no node matched, tmp holds the last node's Datum text and
-            // loses its last character.
-            losungsTxt = tmp.Substring(0, tmp.Length - 1);
+            // Drops the final "\n". If no node matched, tmp holds no such text (the last node's
+            // Datum, or nothing), and the date gets no text.
+            losungsTxt = tmp.EndsWith("\n") ? tmp.Substring(0, tmp.Length - 1) : "";
 
             return losungsTxt;
         }
@@ -140,10 +140,13 @@ namespace MelviRo
             string astr = "";
 
             // Wraps at the last space before anzahlZeichen and recurses on the rest. With no space
-            // in that range, pos is -1 and Substring(0, -1) throws.
-            if (str.Length > anzahlZeichen)
+            // in that range, a word longer than the line stays whole and the line ends at the
+            // first space after it; a text without any space stays as it is.
+            if (str.Length > anzahlZeichen && str.Contains(" "))
             {
                 int pos = str.Substring(0, anzahlZeichen).LastIndexOf(" ");
+                if (pos < 0)
+                    pos = str.IndexOf(" ");
                 astr = str.Substring(pos + 1);
                 if (astr.Length > anzahlZeichen)
                 {

@@ -197,10 +197,11 @@ namespace MelviRo
             xnXMLParameter = docXMLParameter.SelectSingleNode("descendant::" + str);
             // SelectSingleNode with "descendant::" matches the first element of that name anywhere
             // in the document. If none exists, an empty element is written through
-            // XMLParameterWriter.
+            // XMLParameterWriter and becomes the current node.
             if (xnXMLParameter == null)//Parameter existiert noch nicht
             {
                 XMLParameterWriter(str, "");
+                xnXMLParameter = docXMLParameter.SelectSingleNode("descendant::" + str);
             }
         }
         /// <summary>
@@ -218,14 +219,11 @@ namespace MelviRo
             }
             else
             {
-                // If no current node is set and a document is loaded, the default is returned and
-                // nothing is written.
+                // If no current node is set, whether or not a document is loaded, the default is
+                // returned and nothing is written.
                 if (xnXMLParameter == null)//Es ist noch keine Node vorhanden ....
                 {
-                    if (ExistFile())
-                    {
-                        return defvalue;
-                    }
+                    return defvalue;
                 }
                 // Es gibt wohl kein treffer wird runter geschrieben..
                 if (xnXMLParameter.SelectNodes(parameter).Count != 0)
@@ -379,7 +377,7 @@ namespace MelviRo
             else
             {
                 xnHelp = docXMLParameter.CreateElement(ss);
-                xnXMLParameter.AppendChild(xnHelp);
+                rootXMLParameter.AppendChild(xnHelp);
             }
 
             // Each flag is XORed onto Regular at most once, so the XOR only ever adds the flag.
@@ -456,8 +454,9 @@ namespace MelviRo
                 if (File.Exists(startpath + "\\XMLPelriMex_Sicherung.xml"))
                 {
                     // Puts the backup from start or from the last SetRetryFile back over the
-                    // settings file. The document already in memory is not reloaded.
+                    // settings file and reloads it, so a later save does not write the edits back.
                     File.Copy(startpath + "\\XMLPelriMex_Sicherung.xml", startpath + "\\XMLPelriMex.xml", true);
+                    XMLFileLaden();
                 }
                 // The backup is removed after restoring, so a second cancel has no effect.
                 SetClearFile();

@@ -297,8 +297,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 10: the composed wallpaper for the chosen seconds, then the previous one and its values;
-        // saving afterwards ("all pictures different" off) composes all screens again, as the preview did.
+        // Job 10: the composed wallpaper for the chosen seconds (pressed twice), then the previous one
+        // and its values; saving afterwards ("all pictures different" off) composes all screens
+        // again, as the preview did.
         [Fact]
         public void Job10_DesktopPreviewThenPreviousWallpaper()
         {
@@ -311,6 +312,7 @@ namespace PelriMex.Tests
                     key.SetValue("WallpaperStyle", "2");
                 }
                 e.Control<ComboBox>("cbPreview").SelectedIndex = 0;
+                e.Control<Button>("pbView").PerformClick();
                 e.Control<Button>("pbView").PerformClick();
                 Assert.Equal(u.Datei("Preview.jpg"), Umgebung.Desktop("Wallpaper"));
                 Size alle = new Size(Screen.AllScreens.Max(s => s.Bounds.Right), Screen.AllScreens.Max(s => s.Bounds.Bottom));

@@ -52,7 +52,8 @@ namespace PelriMex.Tests
             }
         }
 
-        // XMLParameter: the backup from the start, refreshed by retry, brought back by cancel.
+        // XMLParameter: the backup from the start, refreshed by retry, brought back by cancel; a
+        // write after the cancel keeps what the cancel brought back.
         [Fact]
         public void XMLParameter_BackupRetryAndCancel()
         {
@@ -67,6 +68,23 @@ namespace PelriMex.Tests
                 p.SetCancelEdit();
                 Assert.Contains("<Wert>2</Wert>", File.ReadAllText(u.Datei("XMLPelriMex.xml")));
                 Assert.False(File.Exists(u.Datei("XMLPelriMex_Sicherung.xml")));
+                p.SetRootPoint("Parameter");
+                p.XMLParameterWriter("Anderer", 4);
+                Assert.Contains("<Wert>2</Wert>", File.ReadAllText(u.Datei("XMLPelriMex.xml")));
+            }
+        }
+
+        // XMLParameter on fresh settings: a new section becomes the current node, so the first
+        // value written there is kept; without a current node the font comes with its defaults.
+        [Fact]
+        public void XMLParameter_FreshSettings()
+        {
+            using (Umgebung u = new Umgebung())
+            {
+                string ordner = Directory.CreateDirectory(Path.Combine(u.Basis, "bilder")).FullName;
+                new XMLParameter().SetImagePath(ordner);
+                Assert.Equal(ordner, new XMLParameter().GetImagePath());
+                Assert.Equal(10, new XMLParameter().GetFontCaption(true).Size);
             }
         }
 
@@ -98,19 +116,29 @@ namespace PelriMex.Tests
                 string[] zeilen = losung.GetTextNow().Split('\n');
                 Assert.All(zeilen, z => Assert.True(z.Length <= 25, z));
                 Assert.Contains(Losungsdatei.Lang, string.Join(" ", zeilen));
+
+                // A word longer than the line stays whole.
+                losung.SetAnzahlZeichen(8);
+                string d = DateTime.Now.ToString("yyyy-MM-dd");
+                Assert.Contains("\nLosung\n" + d + "\nVers\n" + d + "\n\nLehrtext\n" + d + "\n", losung.GetTextNow());
             }
         }
 
-        // XMLLosungstext: a date of another year is read from that year's file in the same folder.
+        // XMLLosungstext: a date of another year is read from that year's file in the same folder
+        // (a year in the folder's name does not count); without such a file a warning and no text.
         [Fact]
         public void XMLLosungstext_TakesTheFileOfTheDatesYear()
         {
             using (Umgebung u = new Umgebung())
             {
                 int jahr = DateTime.Now.Year;
-                XMLLosungstext losung = new XMLLosungstext(Losungsdatei.Schreibe(u.Basis, jahr));
-                Losungsdatei.Schreibe(u.Basis, jahr + 1);
+                string ordner = Path.Combine(u.Basis, "Losungen " + (jahr + 1));
+                XMLLosungstext losung = new XMLLosungstext(Losungsdatei.Schreibe(ordner, jahr));
+                Losungsdatei.Schreibe(ordner, jahr + 1);
                 Assert.Contains("Losung " + (jahr + 1) + "-01-05", losung.XLMLosungLesen(new DateTime(jahr + 1, 1, 5)));
+
+                Assert.Equal("", losung.XLMLosungLesen(new DateTime(jahr + 2, 1, 5)));
+                Assert.Equal(new[] { "Hinweis: OK" }, u.Meldungen);
             }
         }
 
