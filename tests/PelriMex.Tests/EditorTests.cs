@@ -167,6 +167,9 @@ namespace PelriMex.Tests
                     Assert.InRange(text.X, 100, 110);
                     Assert.InRange(text.Y, 50, 60);
 
+                    // A shade offset that is no number does not stop the text from moving.
+                    e.Control<ComboBox>("cb_Waggerecht").Text = "x";
+                    Editor.Ereignis(senkrecht, "OnScroll", EventArgs.Empty);
                     e.Control<ComboBox>("cb_Waggerecht").SelectedIndex = 3;
                     e.Control<ComboBox>("cb_Senkrecht").SelectedIndex = 4;
                     Assert.Equal(new Point(3, 4), e.Monitor(0).GetPosFromStartPointShade());

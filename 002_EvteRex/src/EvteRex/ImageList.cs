@@ -26,16 +26,16 @@ namespace EvteRex {
 
 		// ************************************************************************************
 		public string GetImageFolderList() {
-			string folderList = "";
+			string folderList = null;
 
 			// Entries are joined with ";" and no trailing separator, so the result splits back
-			// into the same list; an empty list gives "".
+			// into the same list, empty entries included; an empty list gives "".
 			foreach (string folder in lib_Path.Items)  {
-				if (!folderList.Equals(""))
+				if (folderList != null)
 					folderList += ";";
 				folderList += folder;
 				}
-			return folderList;
+			return folderList ?? "";
 			}
 
 		// ************************************************************************************

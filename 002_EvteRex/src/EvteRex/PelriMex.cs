@@ -199,7 +199,7 @@ namespace EvteRex
             Screen[] screen = Screen.AllScreens;
 
 
-            CreateGraphics();
+            CreateGraphics().Dispose();
             // The size lists must be filled before the loop below, because the loop writes each
             // monitor's stored size into these combo boxes.
             SetShowViewSize();
@@ -972,9 +972,9 @@ namespace EvteRex
             {
                 // The vertical value is turned back into a top-based position by subtracting it
                 // from the maximum. The shade offsets come from editable combo boxes, so a
-                // non-numeric entry makes int.Parse throw here.
+                // non-numeric entry counts as 0 (see Schatten).
                 i_HMLImage.Image = hMHintergrundbild[cb_ScreenNumber.SelectedIndex].GetHintergrundbildMitLosung(tbi_Horizontal.Value, tbi_Vertical.Maximum - tbi_Vertical.Value, 
-                                                                            int.Parse(cb_Waggerecht.Text), int.Parse(cb_Senkrecht.Text));
+                                                                            Schatten(cb_Waggerecht.Text), Schatten(cb_Senkrecht.Text));
 
                 ButtonNextEnabled(hMHintergrundbild[cb_ScreenNumber.SelectedIndex].GetLosungsTextFest().Equals("")); // ist gleich True, wenn pruefeLosungstextFest.Equals("") stimmt
 
@@ -982,6 +982,16 @@ namespace EvteRex
             }
         }
         
+        /// <summary>
+        /// Versatz des Schattens aus einem editierbaren Feld; ein Text, der keine ganze Zahl ist,
+        /// zählt als 0.
+        /// </summary>
+        private static int Schatten(string text)
+        {
+            int versatz;
+            return int.TryParse(text, out versatz) ? versatz : 0;
+        }
+
         /// <summary>
         /// WErden die Scrollbars losgelassen, wird die Vorschau neu gezeichnet.
         /// Damit der Dauer anstieg, werden erst die neuen Positionen auf dem HMHintergrundbild 
@@ -992,7 +1002,7 @@ namespace EvteRex
         private void SetLosungsTextPositionen_MouseUp(object sender, MouseEventArgs e)
         {
             hMHintergrundbild[cb_ScreenNumber.SelectedIndex].SetPosFromStartPoint(tbi_Horizontal.Value, tbi_Vertical.Maximum - tbi_Vertical.Value,
-                                                        int.Parse(cb_Waggerecht.Text), int.Parse(cb_Senkrecht.Text));
+                                                        Schatten(cb_Waggerecht.Text), Schatten(cb_Senkrecht.Text));
             GetSetzteAlleWerte(cb_ScreenNumber.SelectedIndex);
         }
 
@@ -1038,7 +1048,7 @@ namespace EvteRex
             {
                 // The shade offset is stored on v_iSelectImage, which GetSetzteAlleWerte keeps
                 // equal to the selected screen.
-                hMHintergrundbild[v_iSelectImage].SetPosFromStartPointShade(int.Parse(cb_Waggerecht.Text), int.Parse(cb_Senkrecht.Text));
+                hMHintergrundbild[v_iSelectImage].SetPosFromStartPointShade(Schatten(cb_Waggerecht.Text), Schatten(cb_Senkrecht.Text));
                 GetHintergrundbildMitLosung();
             }
         }
@@ -1110,12 +1120,12 @@ namespace EvteRex
 
             hMHintergrundbild[cb_ScreenNumber.SelectedIndex].SetLosungstextMittigSetzen(tsb_LosungstextZentriert.Checked);
             // Once centred, the trackbars show the centre position computed by the monitor object.
-            // Vertical is set here without the inversion used elsewhere.
+            // Vertical is inverted here as elsewhere (Maximum minus Y).
             if (tsb_LosungstextZentriert.Checked)
             {                
                 GetSetzteAlleWerte(cb_ScreenNumber.SelectedIndex);
                 tbi_Horizontal.Value = hMHintergrundbild[cb_ScreenNumber.SelectedIndex].GetPosFromStartPoint().X;
-                tbi_Vertical.Value = hMHintergrundbild[cb_ScreenNumber.SelectedIndex].GetPosFromStartPoint().Y;               
+                tbi_Vertical.Value = tbi_Vertical.Maximum - hMHintergrundbild[cb_ScreenNumber.SelectedIndex].GetPosFromStartPoint().Y;               
                 GetHintergrundbildMitLosung(); // Damit der LosungstextZentriert auch dargestellt wird.
             }
         }
