@@ -92,7 +92,7 @@ namespace MelviRo
                 }
                 key.Close();
 
-                SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, path, 0x01 | 0x02);
+                SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, path, SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE);
             }
             else
             {
@@ -259,7 +259,7 @@ namespace MelviRo
 
             // Passes the restored path so Windows reloads the original wallpaper with the style
             // just written back.
-            SystemParametersInfo(SPI_SETDESKWALLPAPER, 2, orgBildValue["Wallpaper"], 0x01 | 0x02);
+            SystemParametersInfo(SPI_SETDESKWALLPAPER, 2, orgBildValue["Wallpaper"], SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE);
         }
 
         /// <summary>
