@@ -540,7 +540,7 @@ namespace MelviRo
         private Bitmap ResizeImage(Bitmap imgToResize, int width, int height)
         {
             Bitmap b = new Bitmap(width, height);
-            Graphics g = Graphics.FromImage((Image)b);
+            Graphics g = Graphics.FromImage(b);
 
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             g.DrawImage(imgToResize, 0, 0, width, height);
@@ -1002,7 +1002,7 @@ namespace MelviRo
                 GetTextGroese();
                 Point gr = GetMaximalBildGroesse();
                 // Centres only horizontally; the vertical position stays as set by the user.
-                v_pStartPunkt.X = (int)(gr.X / 2 - v_pTextGroesse.X / 2);
+                v_pStartPunkt.X = gr.X / 2 - v_pTextGroesse.X / 2;
                 
                 SetPosFromStartMittigPoint(v_pStartPunkt.X);
             }
@@ -1525,8 +1525,8 @@ namespace MelviRo
             if(double.TryParse(v_sShowViewSize, out temp))
             {
                 temp = temp / 100;
-                v_rScreen.Width = (int)Math.Round((double)(v_rScreenOriginal.Width * temp));
-                v_rScreen.Height = (int)Math.Round((double)(v_rScreenOriginal.Height * temp));
+                v_rScreen.Width = (int)Math.Round(v_rScreenOriginal.Width * temp);
+                v_rScreen.Height = (int)Math.Round(v_rScreenOriginal.Height * temp);
 
             }
         }

@@ -77,9 +77,9 @@ namespace MelviRo
             for (int i = 0; i < screen.DeviceName.Length; i++)
             {
                 char character = screen.DeviceName[i];
-                // Char.Parse returns the char, and the int takes its code. Only printable ASCII
-                // 33-126 is kept, so trailing NULs in DeviceName are removed.
-                int asciCode = Char.Parse(character.ToString());
+                // The int takes the char's code. Only printable ASCII 33-126 is kept, so trailing
+                // NULs in DeviceName are removed.
+                int asciCode = character;
                 if ((asciCode >= 33) && (asciCode <= 126))
                     key = key + character.ToString();
             }

@@ -261,7 +261,7 @@ namespace EvteRex
                     // parameter file, so it reflects a task that was added or removed outside the
                     // program.
                     tsbService.Checked = ActivTaskSchedul();
-                    tssl_Path.Text = (string)xMLParameter.GetImagePath();
+                    tssl_Path.Text = xMLParameter.GetImagePath();
                     ZeichenProZeileFuellen(); // Für die zeichenproZeile werden Werte gesetzt
                     // A start value for the first monitor; GetSetzteAlleWerte replaces it with the
                     // stored value a few lines later.
@@ -1176,7 +1176,7 @@ namespace EvteRex
             // Shows all monitor images as wallpaper for a limited time; TimerViewTick then puts
             // the normal wallpaper back.
             timerCounter = 0;
-            wp.SetPreview(hMHintergrundbild, (string)xMLParameter.GetImagePath()); // Zeigt einen Vorgeschaubild, bevor das Desktopwallpaper gesetzt wird an
+            wp.SetPreview(hMHintergrundbild, xMLParameter.GetImagePath()); // Zeigt einen Vorgeschaubild, bevor das Desktopwallpaper gesetzt wird an
             TimerView.Enabled = true;
         }
 
@@ -1193,7 +1193,7 @@ namespace EvteRex
             if (timerCounter == Convert.ToInt32(cbPreview.Items[cbPreview.SelectedIndex].ToString()))
             {
                 TimerView.Enabled = false; // wird auf false gesetzt
-                wp.GetPreview((string)xMLParameter.GetImagePath()); // Wird die Zeit des TimerViews abgelaufen, wird das Hintergrundbild wieder richtig gesetzt                           
+                wp.GetPreview(xMLParameter.GetImagePath()); // Wird die Zeit des TimerViews abgelaufen, wird das Hintergrundbild wieder richtig gesetzt                           
             }
         }
 
@@ -1256,7 +1256,7 @@ namespace EvteRex
                     case DialogResult.OK:
                         // The combined wallpaper is written as PelriMex.jpg in the configured
                         // image path.
-                        wp.SetBackgroundImage(hMHintergrundbild, (string)xMLParameter.GetImagePath() + "\\PelriMex.jpg"); // Nach dem Bild wird das BackgroundBild gesetzt.
+                        wp.SetBackgroundImage(hMHintergrundbild, xMLParameter.GetImagePath() + "\\PelriMex.jpg"); // Nach dem Bild wird das BackgroundBild gesetzt.
                         SaveAllParameter();
                         xMLParameter.SetClearFile(); // Hier werden alle Unstimmigkeiten in der Datei geprüft                
                         break;
@@ -1264,7 +1264,7 @@ namespace EvteRex
                         xMLParameter.SetCancelEdit();             
                         break;
                     case DialogResult.Retry:// Übernehmen, ohne das Fenster zu schließen
-                        wp.SetBackgroundImage(hMHintergrundbild, (string)xMLParameter.GetImagePath() + "\\PelriMex.jpg"); // Nach dem Bild wird das BackgroundBild gesetzt.                     
+                        wp.SetBackgroundImage(hMHintergrundbild, xMLParameter.GetImagePath() + "\\PelriMex.jpg"); // Nach dem Bild wird das BackgroundBild gesetzt.                     
                         SaveAllParameter();
                         xMLParameter.SetRetryFile(); // Hier werden alle Unstimmigkeiten in der Datei geprüft 
                         e.Cancel = true;
@@ -1278,7 +1278,7 @@ namespace EvteRex
             {
                 // In blind mode no dialog is shown: the wallpaper is always applied and no monitor
                 // parameters are saved.
-                wp.SetBackgroundImage(hMHintergrundbild, (string)xMLParameter.GetImagePath() + "\\PelriMex.jpg"); // Nach dem Bild wird das BackgroundBild gesetzt.                                     
+                wp.SetBackgroundImage(hMHintergrundbild, xMLParameter.GetImagePath() + "\\PelriMex.jpg"); // Nach dem Bild wird das BackgroundBild gesetzt.                                     
                 xMLParameter.SetClearFile(); // Hier werden alle Unstimmigkeiten in der Datei geprüft        
             }
         }
@@ -1442,7 +1442,7 @@ namespace EvteRex
             {
                 xMLParameter.SetRootPoint("Parameter");
                 xMLParameter.SetImagePath(dlg.SelectedPath);
-                tssl_Path.Text = xMLParameter.GetImagePath() as string;               
+                tssl_Path.Text = xMLParameter.GetImagePath();               
             }
         }
 
