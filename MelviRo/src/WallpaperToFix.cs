@@ -43,8 +43,6 @@ namespace MelviRo
         // Start building background image covering all screens
         public void CreateBackgroundImage(Dictionary<string, Image> imageFiles, string bildpath, Bitmap backScreenPicture)
         {
-            string path = bildpath;
-
             using (Graphics virtualScreenGraphic = Graphics.FromImage(backScreenPicture))
             {
                 foreach (Screen screen in Screen.AllScreens)
@@ -54,7 +52,7 @@ namespace MelviRo
 
                 // Saved as BMP whatever the extension of bildpath. Disposing inside the using
                 // block is harmless, because Dispose can be called twice.
-                backScreenPicture.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
+                backScreenPicture.Save(bildpath, System.Drawing.Imaging.ImageFormat.Bmp);
                 backScreenPicture.Dispose();
 
                 for (int i = 1; i < Screen.AllScreens.Length + 1; i++)
@@ -67,7 +65,7 @@ namespace MelviRo
             }
 
             // Sets the wallpaper without SPIF_SENDWININICHANGE, unlike SetImage.
-            SystemParametersInfo(SPI_SETDESKWALLPAPER, 2, path, SPIF_UPDATEINIFILE);
+            SystemParametersInfo(SPI_SETDESKWALLPAPER, 2, bildpath, SPIF_UPDATEINIFILE);
         }
 
         // Continue building background image

@@ -60,7 +60,6 @@ namespace MelviRo
         {
             string tmp;
             XmlNodeList elemList;
-            XmlElement child;
             string searchDatum;
 
             if (rootPelriMex == null)

@@ -345,11 +345,10 @@ namespace MelviRo
             // Colours are stored as signed ARGB ints. Color.FromArgb reverses this, e.g. opaque
             // black is -16777216.
             XMLParameterWriter("Color", fntColor.ToArgb());
-            bool retValue = true;
 
             // Restores the caller's current node.
             xnXMLParameter = currentPoint;
-            return retValue;
+            return true;
         }
         /// <summary>
         /// Lese Font wieder aus

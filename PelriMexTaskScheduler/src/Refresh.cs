@@ -17,7 +17,6 @@ namespace PelriMexTaskScheduler
         {
             try
             {
-                string dt = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
                 int monitorAnzahl = SystemInformation.MonitorCount;
 
                 xMLParameter = new XMLParameter();
@@ -54,8 +53,6 @@ namespace PelriMexTaskScheduler
         /// </summary>
         private int CheckRefeshScreen(int monitorAnzahl)
         {
-            string dt = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
-
             int nDay = int.Parse(xMLParameter.XMLParameterReader("Day", "0").ToString());
             // A missing "Day" entry reads as 0 and forces a rebuild, so the first run always
             // draws.

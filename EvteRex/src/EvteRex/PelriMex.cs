@@ -926,10 +926,9 @@ namespace EvteRex
         /// </summary>
         private void pbBackColor_Click(object sender, EventArgs e)
         {
-            Color cc = Color.Black;
             ColorDialog fbd = new ColorDialog();
             fbd.AllowFullOpen = true;
-            fbd.Color = cc;
+            fbd.Color = Color.Black;
             if (fbd.ShowDialog() == DialogResult.OK)
             {
                 hMHintergrundbild[cb_ScreenNumber.SelectedIndex].SetBackColorPicture(fbd.Color);
