@@ -56,7 +56,7 @@ namespace MelviRo
             return rootPelriMex != null;
         }
 
-        public string XLMLosungLesen(DateTime datum)
+        public string XMLLosungLesen(DateTime datum)
         {
             string tmp;
             XmlNodeList elemList;
@@ -170,7 +170,7 @@ namespace MelviRo
         public string GetTextNow()
         {
             dt = DateTime.Now;
-            return XLMLosungLesen(dt);
+            return XMLLosungLesen(dt);
         }
 
         public void SetAnzahlZeichen(int anz)
@@ -183,30 +183,30 @@ namespace MelviRo
             // AddMonths clamps the day, so going back one month from 31 March gives 28 or 29
             // February.
             dt = dt.AddMonths(-1);
-            return XLMLosungLesen(dt);
+            return XMLLosungLesen(dt);
         }
 
         public string GetPreviousDay()
         {
             dt = dt.AddDays(-1);
-            return XLMLosungLesen(dt);
+            return XMLLosungLesen(dt);
         }
 
         public string GetNextDay()
         {
             dt = dt.AddDays(1);
-            return XLMLosungLesen(dt);
+            return XMLLosungLesen(dt);
         }
 
         public string GetNextMonth()
         {
             dt = dt.AddMonths(1);
-            return XLMLosungLesen(dt);
+            return XMLLosungLesen(dt);
         }
 
         public string GetLosungsText()
         {
-            return XLMLosungLesen(dt);
+            return XMLLosungLesen(dt);
         }
 
         private string GetDatumToText(string datum, string wtag)

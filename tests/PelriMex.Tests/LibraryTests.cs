@@ -101,7 +101,7 @@ namespace PelriMex.Tests
                 string d = ende.ToString("yyyy-MM-dd");
                 string sonntag = ende.DayOfWeek == DayOfWeek.Sunday ? "Sonntag " + d + "\n" : "";
                 Assert.Equal("Tag, 31. Januar " + jahr + "\n" + sonntag + " \nLosung " + d + "\nVers " + d + "\n\nLehrtext " + d + " " + Losungsdatei.Lang + "\nLehrvers " + d,
-                             losung.XLMLosungLesen(ende));
+                             losung.XMLLosungLesen(ende));
             }
         }
 
@@ -135,9 +135,9 @@ namespace PelriMex.Tests
                 string ordner = Path.Combine(u.Basis, "Losungen " + (jahr + 1));
                 XMLLosungstext losung = new XMLLosungstext(Losungsdatei.Schreibe(ordner, jahr));
                 Losungsdatei.Schreibe(ordner, jahr + 1);
-                Assert.Contains("Losung " + (jahr + 1) + "-01-05", losung.XLMLosungLesen(new DateTime(jahr + 1, 1, 5)));
+                Assert.Contains("Losung " + (jahr + 1) + "-01-05", losung.XMLLosungLesen(new DateTime(jahr + 1, 1, 5)));
 
-                Assert.Equal("", losung.XLMLosungLesen(new DateTime(jahr + 2, 1, 5)));
+                Assert.Equal("", losung.XMLLosungLesen(new DateTime(jahr + 2, 1, 5)));
                 Assert.Equal(new[] { "Hinweis: OK" }, u.Meldungen);
             }
         }

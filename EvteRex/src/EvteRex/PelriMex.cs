@@ -335,9 +335,9 @@ namespace EvteRex
             }
 
             ShowScrollbar();
-            Point pSchabbornet = hMHintergrundbild[v_iSelectImage].GetPosFromStartPointShade();
-            cb_Waggerecht.Text = pSchabbornet.X.ToString();
-            cb_Senkrecht.Text = pSchabbornet.Y.ToString();
+            Point pSchatten = hMHintergrundbild[v_iSelectImage].GetPosFromStartPointShade();
+            cb_Waggerecht.Text = pSchatten.X.ToString();
+            cb_Senkrecht.Text = pSchatten.Y.ToString();
 
             tsb_NurMittig.Checked = hMHintergrundbild[v_iSelectImage].GetNurMittig(); // Wird der Wert auf true gesetzt, ist der Losungstext genau in der Mitte.
 
