@@ -12,9 +12,9 @@ using Xunit;
 namespace PelriMex.Tests
 {
     /// <summary>
-    /// The editor's jobs (numbers as in JOBS.md), through the window as Program.Main makes it. A
-    /// system dialog cannot be answered here, so such a job goes on from the call its handler
-    /// makes with the dialog's answer.
+    /// The editor's jobs, through the window as Program.Main makes it. A system dialog cannot be
+    /// answered here, so such a job goes on from the call its handler makes with the dialog's
+    /// answer.
     /// </summary>
     public class EditorTests
     {
@@ -29,9 +29,9 @@ namespace PelriMex.Tests
                 Application.DoEvents();
         }
 
-        // Job 1: the window opens for monitor 1 with the saved Losung file; the preview shows today's text.
+        // The window opens for monitor 1 with the saved Losung file; the preview shows today's text.
         [Fact]
-        public void Job01_Start_ShowsTodaysLosungOnThePreview()
+        public void Start_ShowsTodaysLosungOnThePreview()
         {
             using (Umgebung u = new Umgebung())
             {
@@ -47,9 +47,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 2: "-no" composes all monitors from the saved settings without a window; "-log" logs it.
+        // "-no" composes all monitors from the saved settings without a window; "-log" logs it.
         [Fact]
-        public void Job02_BlindApply_WritesAndSetsPelriMexJpgAndLogs()
+        public void BlindApply_WritesAndSetsPelriMexJpgAndLogs()
         {
             using (Umgebung u = new Umgebung())
             {
@@ -90,9 +90,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 3: a Losung file of last year, loaded with the year check on, gives this year's file.
+        // A Losung file of last year, loaded with the year check on, gives this year's file.
         [Fact]
-        public void Job03_LoadLosungFile_YearCheckTakesThisYearsFile()
+        public void LoadLosungFile_YearCheckTakesThisYearsFile()
         {
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())
@@ -112,9 +112,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 4: browse by date, freeze and release the text, edit it, re-wrap it.
+        // Browse by date, freeze and release the text, edit it, re-wrap it.
         [Fact]
-        public void Job04_BrowseFreezeEditAndWrap()
+        public void BrowseFreezeEditAndWrap()
         {
             using (Umgebung u = new Umgebung())
             {
@@ -149,9 +149,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 5: position by the track bars, shade offsets, right-aligned lines, the whole text centred.
+        // Position by the track bars, shade offsets, right-aligned lines, the whole text centred.
         [Fact]
-        public void Job05_TextPositionCentringAndShade()
+        public void TextPositionCentringAndShade()
         {
             using (Umgebung u = new Umgebung())
             {
@@ -187,9 +187,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 6: fonts and colours, the transparent box and shade only behind the lines.
+        // Fonts and colours, the transparent box and shade only behind the lines.
         [Fact]
-        public void Job06_FontColourAndTransparentBox()
+        public void FontColourAndTransparentBox()
         {
             using (Umgebung u = new Umgebung())
             {
@@ -220,9 +220,9 @@ namespace PelriMex.Tests
             return Enumerable.Range(0, bild.Width / 2).SelectMany(x => Enumerable.Range(0, bild.Height / 4).Select(y => bild.GetPixel(2 * x, y).ToArgb())).Distinct().ToArray();
         }
 
-        // Job 7: a fixed picture, a picture folder from the folder list, a colour, "free", stretched, size in %.
+        // A fixed picture, a picture folder from the folder list, a colour, "free", stretched, size in %.
         [Fact]
-        public void Job07_BackgroundPictureFolderColourAndSize()
+        public void BackgroundPictureFolderColourAndSize()
         {
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())
@@ -259,9 +259,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 8: picture change on, and its interval in minutes.
+        // Picture change on, and its interval in minutes.
         [Fact]
-        public void Job08_PictureChangeAndInterval()
+        public void PictureChangeAndInterval()
         {
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())
@@ -276,9 +276,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 9: choose the second monitor; "all pictures different" off goes back to monitor 1.
+        // Choose the second monitor; "all pictures different" off goes back to monitor 1.
         [Fact]
-        public void Job09_ChooseMonitorAndAllPicturesDifferent()
+        public void ChooseMonitorAndAllPicturesDifferent()
         {
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())
@@ -300,11 +300,11 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 10: the composed wallpaper for the chosen seconds (pressed twice), then the previous one
+        // The composed wallpaper for the chosen seconds (pressed twice), then the previous one
         // and its values; saving afterwards ("all pictures different" off) composes all screens
         // again, as the preview did.
         [Fact]
-        public void Job10_DesktopPreviewThenPreviousWallpaper()
+        public void DesktopPreviewThenPreviousWallpaper()
         {
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())
@@ -334,10 +334,10 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 11: the numbered test picture is written; minimising the windows needs
+        // The numbered test picture is written; minimising the windows needs
         // Shell.Application, which Mono cannot create, so setting it stops there.
         [Fact]
-        public void Job11_ScreenIdentifierWritesTheNumberedPicture()
+        public void ScreenIdentifierWritesTheNumberedPicture()
         {
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())
@@ -352,9 +352,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 12: autostart on writes the Run value with "-no", off removes it; the next start shows the state.
+        // Autostart on writes the Run value with "-no", off removes it; the next start shows the state.
         [Fact]
-        public void Job12_AutostartOnAndOff()
+        public void AutostartOnAndOff()
         {
             using (Umgebung u = new Umgebung())
             {
@@ -375,9 +375,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 13: the task "PelriMexTS" runs PelriMexTaskScheduler.exe every minute; pressed again it goes.
+        // The task "PelriMexTS" runs PelriMexTaskScheduler.exe every minute; pressed again it goes.
         [Fact]
-        public void Job13_TaskSchedulerServiceOnAndOff()
+        public void TaskSchedulerServiceOnAndOff()
         {
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())
@@ -395,9 +395,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 14: PelriMex.jpg goes to the image folder chosen (Tsb_SavePathClick's call).
+        // PelriMex.jpg goes to the image folder chosen (Tsb_SavePathClick's call).
         [Fact]
-        public void Job14_ImageFolder()
+        public void ImageFolder()
         {
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())
@@ -411,11 +411,11 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 15: cancel and save without closing keep the window; closing without saving brings
+        // Cancel and save without closing keep the window; closing without saving brings
         // back the settings of the last save (autostart switched on after it is undone), saving and
         // closing keeps them.
         [Fact]
-        public void Job15_CloseDialog()
+        public void CloseDialog()
         {
             using (Umgebung u = new Umgebung())
             {
@@ -450,9 +450,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 16: the info window shows name and version; its button closes it.
+        // The info window shows name and version; its button closes it.
         [Fact]
-        public void Job16_InfoWindow()
+        public void InfoWindow()
         {
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())
@@ -466,9 +466,9 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 17: the year change tick belongs to the chosen monitor and is saved with it.
+        // The year change tick belongs to the chosen monitor and is saved with it.
         [Fact]
-        public void Job17_YearChangeOptionPerMonitor()
+        public void YearChangeOptionPerMonitor()
         {
             using (Umgebung u = new Umgebung())
             using (Editor e = new Editor())

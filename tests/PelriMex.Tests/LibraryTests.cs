@@ -263,11 +263,11 @@ namespace PelriMex.Tests
             }
         }
 
-        // Job 19: WallpaperToFix scales a monitor's picture into the monitor keeping its aspect
+        // WallpaperToFix scales a monitor's picture into the monitor keeping its aspect
         // (a smaller one is centred at its own size) and hands the file to the desktop. Composing
         // over the virtual screen takes its size from WPF's SystemParameters, which Mono lacks.
         [Fact]
-        public void Job19_WallpaperToFix_FitsThePictureAndSetsTheFile()
+        public void WallpaperToFix_FitsThePictureAndSetsTheFile()
         {
             using (Umgebung u = new Umgebung())
             {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace PelriMex.Tests
 {
-    /// <summary>The scheduler's pass (job 18) and the rules it decides by.</summary>
+    /// <summary>The scheduler's pass and the rules it decides by.</summary>
     public class SchedulerTests
     {
         /// <summary>Image sections that hold the present screen bounds, and more values for Image1.</summary>
@@ -32,9 +32,9 @@ namespace PelriMex.Tests
             get { return DateTime.Now.Day.ToString(); }
         }
 
-        // Job 18: one pass on fresh settings builds the wallpaper, saves it and sets it.
+        // One pass on fresh settings builds the wallpaper, saves it and sets it.
         [Fact]
-        public void Job18_PassOnFreshSettings_WritesPelriMexJpgAndSetsIt()
+        public void PassOnFreshSettings_WritesPelriMexJpgAndSetsIt()
         {
             using (Umgebung u = new Umgebung())
             {
